@@ -11,6 +11,8 @@ public class Message : MonoBehaviour {
  public static string BackUpMsg3 = "";
  public static int MessageState;
  public static int BackUpMessageType;
+ // The exit box: No on the left closes it, Yes on the right shows the interstitial or quits.
+ public static int MsgExit = 11;
  public static bool BackUpMessage_Sw;
  public static bool UnShowMessage;
  public static bool UnLoadMessage_Sw;
