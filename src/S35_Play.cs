@@ -1211,8 +1211,8 @@ public class S35_Play : MonoBehaviour{
 
 					// Auto spin starts a spin immediately only when idle. Otherwise the next spin
 					// is started by PA_WAITNORMAL or PA_WAITLINE once the current result finishes.
-					if(PA_State==PA_NULL) BeginSpin();
 					AutoSpin_Sw=true;
+					if(PA_State==PA_NULL) BeginSpin();
 				}
 				break;
 			case 1:

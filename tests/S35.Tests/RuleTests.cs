@@ -44,6 +44,19 @@ public class RuleTests
     }
 
     [Fact]
+    public void CreditUnderTheStake_ShowsInsufficientPointsAndSwitchesAutoSpinOff()
+    {
+        Game.Play();
+        S35_main.UserCredit = 199;
+        Player.Tap("S35_BtAutoSpin");
+        Assert.Contains("DMsg_Word4 \"Insufficient points\"", Game.Screen);
+        Assert.False(S35_Play.AutoSpin_Sw);
+        Assert.Equal(0, S35_Play.Btn_BtAutoSpinStatus);
+        Assert.Equal(S35_Play.PA_NULL, S35_Play.PA_State);
+        Assert.Equal(199, S35_main.UserCredit);
+    }
+
+    [Fact]
     public void EachMessageType_ShowsItsParts()
     {
         string[] parts = { "DMsg_Word1", "DMsg_Word2", "DMsg_Word3", "DMsg_Word4", "DMsg_Sure", "DMsg_Cancel", "Msg_Btn_L", "Msg_Btn_R", "Msg_Btn_L_Text", "Msg_Btn_R_Text" };
