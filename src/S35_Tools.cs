@@ -554,8 +554,9 @@ public class S35_Tools : MonoBehaviour
         int p3 = 0;
         int bit = 0;
 
-        // Only the line count is reset here. BonusScore[c] keeps whatever it held on entry.
+        // Both totals are reset, so a redrawn game pays only the lines it shows.
         S35_main.BonusLineCnt[c] = 0;
+        S35_main.BonusScore[c] = 0;
 
         k = 0;
         for (; k < S35_main.UserLine; k++) {

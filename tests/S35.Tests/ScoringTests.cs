@@ -61,4 +61,18 @@ public class ScoringTests
         Assert.True(Score(three, lines: 20, bet: 1, spintype: 2));
         Assert.Equal(1 * 20 * 5, S35_main.SpinScore);
     }
+
+    [Fact]
+    public void EachFreeGame_PaysTheSumOfTheLinesItShows_AndAtLeastOneStake()
+    {
+        Game.Play();
+        do S35_Tools.GET_GETSPIN(); while (S35_main.SpinType != 2);
+        for (int game = 0; game < 15; game++)
+        {
+            int shown = 0;
+            for (int i = 0; i < S35_main.BonusLineCnt[game]; i++) shown += S35_main.BonusLine[game, i].Score;
+            Assert.Equal(shown, S35_main.BonusScore[game]);
+            Assert.True(shown >= S35_main.UserLine * S35_main.UserBet);
+        }
+    }
 }
