@@ -21,6 +21,7 @@ static class Game
         foreach (var t in types) RuntimeHelpers.RunClassConstructor(t.TypeHandle);
         return types.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             .Where(f => !f.IsLiteral && !f.IsInitOnly)
+            .Where(f => f.DeclaringType != typeof(AdmobInfo) && f.DeclaringType != typeof(UnityAdsInfo))   // only the ads' reports write these
             .Select(f => (f, Copy(f.GetValue(null)))).ToArray();
     }
 
