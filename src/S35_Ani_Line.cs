@@ -28,6 +28,7 @@ public class S35_Ani_Line:MonoBehaviour
 	{
 		int i,j;
 		int _Bit;
+		bool Wrapped=false;
 		switch(step){
 			case 0:
 				for (i=0;i<S35_main.LineCnt;i++)
@@ -103,13 +104,14 @@ public class S35_Ani_Line:MonoBehaviour
 							{
 								NowLine=0;
 								// Setting i to -1 restarts the scan at index 0 once invalid ids
-								// run past the end; with a single invalid line the loop breaks
-								// instead of spinning forever.
+								// run past the end; with a single invalid line, or at the end of a
+								// second pass, the loop breaks instead of spinning forever.
 								i=-1;
-								if(S35_main.LineCnt==1)
+								if(S35_main.LineCnt==1 || Wrapped)
 								{
 									break;
 								}
+								Wrapped=true;
 							}
 							continue;
 						}

@@ -129,4 +129,15 @@ public class RuleTests
         Assert.Contains("Msg_Btn_R [Textures/Message/Msg_Btn1]", Game.Screen);
         Assert.False(Application.hasQuit);
     }
+
+    [Fact]
+    public void LineCycle_WithNoLineThatHasASprite_DoesNotHang()
+    {
+        Game.Play();
+        S35_main.LineCnt = 2;
+        S35_main.SpinLine[0].LineId = S35_main.SpinLine[1].LineId = 0xffff;
+        S35_Ani_Line.step = 3;
+        S35_Ani_Line.LastTickCount = Time.time - 1;
+        Assert.True(System.Threading.Tasks.Task.Run(SceneRunner.Frame).Wait(5000), "the line cycle hangs");
+    }
 }
