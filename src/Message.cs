@@ -422,6 +422,12 @@ public class Message : MonoBehaviour {
    hitGameObjectName = hit.collider.gameObject.name;
    Chk_Msg_ButtonUp();
   }
+  else if (Input.GetMouseButtonUp(0))
+  {
+   // A release over no collider cancels the press, as leaving the button does.
+   hitGameObjectName = "";
+   Chk_Msg_Button();
+  }
  }
 
  public virtual Camera FindCamera()

@@ -135,7 +135,7 @@ public class S35_main : MonoBehaviour{
 		if(Input.GetMouseButton(0)){
 			Camera ObjectCamera=FindCamera();
 			RaycastHit hitInfo=new RaycastHit();
-			// Taps that hit no collider leave hitGameObjectName holding the last object hit.
+			// Presses that hit no collider leave hitGameObjectName holding the last object hit.
 			if ( Physics.Raycast (ObjectCamera.ScreenPointToRay (Input.mousePosition), out hitInfo, Mathf.Infinity)) {
 				hitGameObjectName = hitInfo.collider.gameObject.name;
 				if(S35_Play.Sw==Sw) S35_Play.Chk_Play_Button();
@@ -155,6 +155,10 @@ public class S35_main : MonoBehaviour{
 			if ( Physics.Raycast (ObjectCamera.ScreenPointToRay (Input.mousePosition), out hitInfo, Mathf.Infinity)) {
 				hitGameObjectName = hitInfo.collider.gameObject.name;
 				if(S35_Play.Sw==Sw) S35_Play.Chk_Play_ButtonUp();
+			}else{
+				// A release over no collider cancels the press, as leaving the button does.
+				hitGameObjectName = "";
+				if(S35_Play.Sw==Sw) S35_Play.Chk_Play_Button();
 			}
 		}
 	}

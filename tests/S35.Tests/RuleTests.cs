@@ -115,10 +115,15 @@ public class RuleTests
     }
 
     [Fact]
-    public void AMessageButton_ActsOnlyOnReleaseOverTheButtonPressed()
+    public void AButton_ActsOnlyOnReleaseOverTheButtonPressed()
     {
         Game.Play();
+        PressLetGoOverNothingThenDragBackAndRelease("S35_BtSpin");
+        Assert.Equal(5000, S35_main.UserCredit);
+
         Player.KeyEscape();
+        PressLetGoOverNothingThenDragBackAndRelease("Msg_Btn_R");
+        Assert.True(Game.Shows("MessageBG(Clone)"));
         Input.Point("Msg_Btn_R", true);
         SceneRunner.Frame();
         Assert.Contains("Msg_Btn_R [Textures/Message/Msg_Btn2]", Game.Screen);
@@ -128,6 +133,15 @@ public class RuleTests
         SceneRunner.Frame();
         Assert.Contains("Msg_Btn_R [Textures/Message/Msg_Btn1]", Game.Screen);
         Assert.False(Application.hasQuit);
+    }
+
+    static void PressLetGoOverNothingThenDragBackAndRelease(string button)
+    {
+        foreach (var (over, pressed) in new[] { (button, true), ("", false), ("", true), (button, true), (button, false) })
+        {
+            Input.Point(over, pressed);
+            SceneRunner.Frame();
+        }
     }
 
     [Fact]
