@@ -1,8 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
-using Array = UnityScript.Lang.Array;
 
 [Serializable]
 public class S35_Tools : MonoBehaviour
@@ -31,12 +28,12 @@ public class S35_Tools : MonoBehaviour
     /// Pay table indexed by symbol code, holding the multipliers for 2, 3, 4 and 5 of a kind (read
     /// as LineBet[j - 2]). For example, code 0 with four in a row reads entry 2, which is 125.
     /// </summary>
-    [NonSerialized] public static Array LineBet_Rate = new Array(new object[] {new int[] {2, 25, 125, 1000}, new int[] {2, 25, 125, 1000}, new int[] {2, 10, 75, 300}, new int[] {2, 10, 75, 300}, new int[] {0, 5, 30, 150}, new int[] {0, 5, 30, 150}, new int[] {0, 5, 20, 125}, new int[] {0, 5, 20, 125}, new int[] {0, 5, 15, 100}, new int[] {0, 5, 15, 100}, new int[] {10, 200, 2500, 10000}, new int[] {2, 5, 20, 500}});
+    [NonSerialized] public static int[][] LineBet_Rate = {new int[] {2, 25, 125, 1000}, new int[] {2, 25, 125, 1000}, new int[] {2, 10, 75, 300}, new int[] {2, 10, 75, 300}, new int[] {0, 5, 30, 150}, new int[] {0, 5, 30, 150}, new int[] {0, 5, 20, 125}, new int[] {0, 5, 20, 125}, new int[] {0, 5, 15, 100}, new int[] {0, 5, 15, 100}, new int[] {10, 200, 2500, 10000}, new int[] {2, 5, 20, 500}};
     /// <summary>
     /// Twenty paylines, one cell per reel. Cell index = reel * 3 + row, so {1, 4, 7, 10, 13} is the
     /// middle row and {0, 3, 6, 9, 12} is the top row.
     /// </summary>
-    [NonSerialized] public static Array LineData = new Array(new object[] {new int[] {1, 4, 7, 10, 13}, new int[] {0, 3, 6, 9, 12}, new int[] {2, 5, 8, 11, 14}, new int[] {0, 4, 8, 10, 12}, new int[] {2, 4, 6, 10, 14}, new int[] {1, 3, 7, 9, 13}, new int[] {1, 5, 7, 11, 13}, new int[] {0, 4, 6, 10, 12}, new int[] {2, 4, 8, 10, 14}, new int[] {1, 3, 6, 9, 13}, new int[] {1, 5, 8, 11, 13}, new int[] {2, 5, 7, 11, 14}, new int[] {0, 3, 7, 9, 12}, new int[] {2, 4, 7, 10, 14}, new int[] {0, 4, 7, 10, 12}, new int[] {0, 5, 6, 11, 12}, new int[] {2, 3, 8, 9, 14}, new int[] {1, 4, 6, 10, 13}, new int[] {1, 4, 8, 10, 13}, new int[] {2, 5, 6, 11, 14}});
+    [NonSerialized] public static int[][] LineData = {new int[] {1, 4, 7, 10, 13}, new int[] {0, 3, 6, 9, 12}, new int[] {2, 5, 8, 11, 14}, new int[] {0, 4, 8, 10, 12}, new int[] {2, 4, 6, 10, 14}, new int[] {1, 3, 7, 9, 13}, new int[] {1, 5, 7, 11, 13}, new int[] {0, 4, 6, 10, 12}, new int[] {2, 4, 8, 10, 14}, new int[] {1, 3, 6, 9, 13}, new int[] {1, 5, 8, 11, 13}, new int[] {2, 5, 7, 11, 14}, new int[] {0, 3, 7, 9, 12}, new int[] {2, 4, 7, 10, 14}, new int[] {0, 4, 7, 10, 12}, new int[] {0, 5, 6, 11, 12}, new int[] {2, 3, 8, 9, 14}, new int[] {1, 4, 6, 10, 13}, new int[] {1, 4, 8, 10, 13}, new int[] {2, 5, 6, 11, 14}};
     /// <summary>
     /// Running net total for the debug display. Each spin subtracts its stake and adds its wins.
     /// </summary>
@@ -290,8 +287,8 @@ public class S35_Tools : MonoBehaviour
     /// </summary>
     public static bool CheckLineCount(int spintype)
     {
-        Array tLine = null;
-        Array LineBet = null;
+        int[] tLine = null;
+        int[] LineBet = null;
         int SameRate = 0;
 
         int j = 0;
@@ -303,36 +300,32 @@ public class S35_Tools : MonoBehaviour
         int li = 0;
         int p1 = 0;
         int p2 = 0;
-        int p3 = 0;
         int bit = 0;
 
         k = 0;
         for (; k < S35_main.UserLine; k++) {
-            object tempObj1 = LineData[k];
-            if (!(tempObj1 is Array)) tempObj1 = RuntimeServices.Coerce(tempObj1, typeof(Array));
-            tLine = (Array)tempObj1;
-            p1 = RuntimeServices.UnboxInt32(tLine[0]);
-            p2 = RuntimeServices.UnboxInt32(tLine[1]);
-            p3 = RuntimeServices.UnboxInt32(tLine[2]);
+            tLine = LineData[k];
+            p1 = tLine[0];
+            p2 = tLine[1];
 
             // Codes 4-9 need at least three in a row. The 2-of-a-kind entries for these codes are
             // 0, so this branch never pays on two.
-            if (S35_Play.Pic[RuntimeServices.UnboxInt32(tLine[0])] >= 4 &&
-                S35_Play.Pic[RuntimeServices.UnboxInt32(tLine[0])] <= 9) {
+            if (S35_Play.Pic[tLine[0]] >= 4 &&
+                S35_Play.Pic[tLine[0]] <= 9) {
                 j = 1;
                 w = 1;
                 kk = 1;
                 for (; kk < 5; kk++) {
-                    p1 = RuntimeServices.UnboxInt32(tLine[0]);
-                    p2 = RuntimeServices.UnboxInt32(tLine[kk]);
+                    p1 = tLine[0];
+                    p2 = tLine[kk];
                     // Counts from reel 1 rightwards until the first cell that is neither the lead
                     // symbol nor a wild.
                     if (S35_Play.Pic[p2] ==
-                        S35_Play.Pic[RuntimeServices.UnboxInt32(tLine[0])] ||
-                        S35_Play.Pic[RuntimeServices.UnboxInt32(tLine[kk])] == 10) {
+                        S35_Play.Pic[tLine[0]] ||
+                        S35_Play.Pic[tLine[kk]] == 10) {
                         // Any wild in the run doubles the pay, but only once (w stays 2 however
                         // many wilds appear).
-                        if (S35_Play.Pic[RuntimeServices.UnboxInt32(tLine[kk])] == 10) w = 2;
+                        if (S35_Play.Pic[tLine[kk]] == 10) w = 2;
                         j++;
                     } else
                         break;
@@ -345,18 +338,15 @@ public class S35_Tools : MonoBehaviour
 
                     ll = 0;
                     for (; ll < j; ll++) {
-                        p1 = RuntimeServices.UnboxInt32(tLine[ll]);
+                        p1 = tLine[ll];
                         bit = 1;
                         bit <<= p1;
                         S35_main.SpinLine[li].Status += bit;
                     }
 
-                    p1 = RuntimeServices.UnboxInt32(tLine[0]);
-                    object tempObj2 = LineBet_Rate[S35_Play.Pic[p1]];
-                    if (!(tempObj2 is Array))
-                        tempObj2 = RuntimeServices.Coerce(tempObj2, typeof(Array));
-                    LineBet = (Array)tempObj2;
-                    SameRate = RuntimeServices.UnboxInt32(LineBet[j - 2]);
+                    p1 = tLine[0];
+                    LineBet = LineBet_Rate[S35_Play.Pic[p1]];
+                    SameRate = LineBet[j - 2];
                     // Example: UserBet 2, code 2 with 4 in a row including a wild: 2 * 75 * 2 =
                     // 300.
                     mm = S35_main.UserBet * SameRate * w;
@@ -376,13 +366,13 @@ public class S35_Tools : MonoBehaviour
                     li++;
                 }
             }
-            else if (S35_Play.Pic[RuntimeServices.UnboxInt32(tLine[0])] == 10) {
+            else if (S35_Play.Pic[tLine[0]] == 10) {
                 j = 1;
                 w = 1;
                 kk = 1;
                 for (; kk < 5; kk++) {
-                    p1 = RuntimeServices.UnboxInt32(tLine[0]);
-                    p2 = RuntimeServices.UnboxInt32(tLine[kk]);
+                    p1 = tLine[0];
+                    p2 = tLine[kk];
                     if (S35_Play.Pic[p2] == S35_Play.Pic[p1]) j++;
                     else
                         break;
@@ -392,19 +382,16 @@ public class S35_Tools : MonoBehaviour
                     S35_main.SpinLine[li].Status = 0;
                     ll = 0;
                     for (; ll < j; ll++) {
-                        p1 = RuntimeServices.UnboxInt32(tLine[ll]);
+                        p1 = tLine[ll];
                         bit = 1;
                         bit = bit << p1;
                         S35_main.SpinLine[li].Status += bit;
                     }
 
-                    p1 = RuntimeServices.UnboxInt32(tLine[0]);
-                    object tempObj3 = LineBet_Rate[S35_Play.Pic[p1]];
-                    if (!(tempObj3 is Array))
-                        tempObj3 = RuntimeServices.Coerce(tempObj3, typeof(Array));
-                    LineBet = (Array)tempObj3;
+                    p1 = tLine[0];
+                    LineBet = LineBet_Rate[S35_Play.Pic[p1]];
 
-                    SameRate = RuntimeServices.UnboxInt32(LineBet[j - 2]);
+                    SameRate = LineBet[j - 2];
                     mm = S35_main.UserBet * SameRate;
 
                     S35_main.SpinScore += mm;
@@ -424,7 +411,7 @@ public class S35_Tools : MonoBehaviour
             } else {
                 // A line that starts with a scatter never pays as a line, because scatters are
                 // scored separately below.
-                if (S35_Play.Pic[RuntimeServices.UnboxInt32(tLine[0])] == 11) continue;
+                if (S35_Play.Pic[tLine[0]] == 11) continue;
 
                 // Codes 0-3 pay from two in a row, with wild doubling as above. For codes 0 and 1,
                 // a two-run pays 2 * UserBet * w.
@@ -432,8 +419,8 @@ public class S35_Tools : MonoBehaviour
                 w = 1;
                 kk = 1;
                 for (; kk < 5; kk++) {
-                    p1 = RuntimeServices.UnboxInt32(tLine[0]);
-                    p2 = RuntimeServices.UnboxInt32(tLine[kk]);
+                    p1 = tLine[0];
+                    p2 = tLine[kk];
                     if (S35_Play.Pic[p2] == S35_Play.Pic[p1] || S35_Play.Pic[p2] == 10) {
                         if (S35_Play.Pic[p2] == 10) w = 2;
                         j++;
@@ -448,18 +435,15 @@ public class S35_Tools : MonoBehaviour
 
                     ll = 0;
                     for (; ll < j; ll++) {
-                        p1 = RuntimeServices.UnboxInt32(tLine[ll]);
+                        p1 = tLine[ll];
                         bit = 1;
                         bit = bit << p1;
                         S35_main.SpinLine[li].Status += bit;
                     }
 
-                    p1 = RuntimeServices.UnboxInt32(tLine[0]);
-                    object tempObj4 = LineBet_Rate[S35_Play.Pic[p1]];
-                    if (!(tempObj4 is Array))
-                        tempObj4 = RuntimeServices.Coerce(tempObj4, typeof(Array));
-                    LineBet = (Array)tempObj4;
-                    SameRate = RuntimeServices.UnboxInt32(LineBet[j - 2]);
+                    p1 = tLine[0];
+                    LineBet = LineBet_Rate[S35_Play.Pic[p1]];
+                    SameRate = LineBet[j - 2];
                     mm = S35_main.UserBet * SameRate * w;
 
                     S35_main.SpinScore += mm;
@@ -501,13 +485,8 @@ public class S35_Tools : MonoBehaviour
             return false;
         else {
             if (j >= 2) {
-                {
-                    object tempObj5 = LineBet_Rate[11];
-                    if (!(tempObj5 is Array))
-                        tempObj5 = RuntimeServices.Coerce(tempObj5, typeof(Array));
-                    LineBet = (Array)tempObj5;
-                }
-                SameRate = RuntimeServices.UnboxInt32(LineBet[j - 2]);
+                LineBet = LineBet_Rate[11];
+                SameRate = LineBet[j - 2];
                 // Scatter pay is scaled by the whole stake, not one line. Example: 3 scatters,
                 // UserBet 1, UserLine 20: 1 * 20 * 5 = 100.
                 mm = S35_main.UserBet * S35_main.UserLine * SameRate;
@@ -538,8 +517,8 @@ public class S35_Tools : MonoBehaviour
     /// </summary>
     public static bool CheckFreeGameLineCount(int c)
     {
-        Array tLine = null;
-        Array LineBet = null;
+        int[] tLine = null;
+        int[] LineBet = null;
         int SameRate = 0;
 
         int j = 0;
@@ -551,7 +530,6 @@ public class S35_Tools : MonoBehaviour
         int li = 0;
         int p1 = 0;
         int p2 = 0;
-        int p3 = 0;
         int bit = 0;
 
         // Both totals are reset, so a redrawn game pays only the lines it shows.
@@ -560,26 +538,23 @@ public class S35_Tools : MonoBehaviour
 
         k = 0;
         for (; k < S35_main.UserLine; k++) {
-            object tempObj1 = LineData[k];
-            if (!(tempObj1 is Array)) tempObj1 = RuntimeServices.Coerce(tempObj1, typeof(Array));
-            tLine = (Array)tempObj1;
-            p1 = RuntimeServices.UnboxInt32(tLine[0]);
-            p2 = RuntimeServices.UnboxInt32(tLine[1]);
-            p3 = RuntimeServices.UnboxInt32(tLine[2]);
+            tLine = LineData[k];
+            p1 = tLine[0];
+            p2 = tLine[1];
 
-            if (S35_main.BonusPic[c, RuntimeServices.UnboxInt32(tLine[0])] >= 4 &&
-                S35_main.BonusPic[c, RuntimeServices.UnboxInt32(tLine[0])] <= 9) {
+            if (S35_main.BonusPic[c, tLine[0]] >= 4 &&
+                S35_main.BonusPic[c, tLine[0]] <= 9) {
                 j = 1;
                 w = 1;
                 kk = 1;
                 for (; kk < 5; kk++) {
-                    p1 = RuntimeServices.UnboxInt32(tLine[0]);
-                    p2 = RuntimeServices.UnboxInt32(tLine[kk]);
+                    p1 = tLine[0];
+                    p2 = tLine[kk];
                     if (S35_main.BonusPic[c, p2] ==
-                        S35_main.BonusPic[c, RuntimeServices.UnboxInt32(tLine[0])] ||
-                        S35_main.BonusPic[c, RuntimeServices.UnboxInt32(tLine[kk])] == 10) {
+                        S35_main.BonusPic[c, tLine[0]] ||
+                        S35_main.BonusPic[c, tLine[kk]] == 10) {
                         if (S35_main.BonusPic[c,
-                            RuntimeServices.UnboxInt32(tLine[kk])] == 10) w = 2;
+                            tLine[kk]] == 10) w = 2;
                         j++;
                     } else
                         break;
@@ -590,18 +565,15 @@ public class S35_Tools : MonoBehaviour
 
                     ll = 0;
                     for (; ll < j; ll++) {
-                        p1 = RuntimeServices.UnboxInt32(tLine[ll]);
+                        p1 = tLine[ll];
                         bit = 1;
                         bit <<= p1;
                         S35_main.BonusLine[c, li].Status += bit;
                     }
 
-                    p1 = RuntimeServices.UnboxInt32(tLine[0]);
-                    object tempObj2 = LineBet_Rate[S35_main.BonusPic[c, p1]];
-                    if (!(tempObj2 is Array))
-                        tempObj2 = RuntimeServices.Coerce(tempObj2, typeof(Array));
-                    LineBet = (Array)tempObj2;
-                    SameRate = RuntimeServices.UnboxInt32(LineBet[j - 2]);
+                    p1 = tLine[0];
+                    LineBet = LineBet_Rate[S35_main.BonusPic[c, p1]];
+                    SameRate = LineBet[j - 2];
                     mm = S35_main.UserBet * SameRate * w;
 
                     S35_main.BonusScore[c] += mm;
@@ -612,13 +584,13 @@ public class S35_Tools : MonoBehaviour
                     li++;
                 }
             }
-            else if (S35_main.BonusPic[c, RuntimeServices.UnboxInt32(tLine[0])] == 10) {
+            else if (S35_main.BonusPic[c, tLine[0]] == 10) {
                 j = 1;
                 w = 1;
                 kk = 1;
                 for (; kk < 5; kk++) {
-                    p1 = RuntimeServices.UnboxInt32(tLine[0]);
-                    p2 = RuntimeServices.UnboxInt32(tLine[kk]);
+                    p1 = tLine[0];
+                    p2 = tLine[kk];
                     if (S35_main.BonusPic[c, p2] ==
                         S35_main.BonusPic[c, p1]) j++;
                     else
@@ -628,19 +600,16 @@ public class S35_Tools : MonoBehaviour
                     S35_main.BonusLine[c, li].Status = 0;
                     ll = 0;
                     for (; ll < j; ll++) {
-                        p1 = RuntimeServices.UnboxInt32(tLine[ll]);
+                        p1 = tLine[ll];
                         bit = 1;
                         bit = bit << p1;
                         S35_main.BonusLine[c, li].Status += bit;
                     }
 
-                    p1 = RuntimeServices.UnboxInt32(tLine[0]);
-                    object tempObj3 = LineBet_Rate[S35_main.BonusPic[c, p1]];
-                    if (!(tempObj3 is Array))
-                        tempObj3 = RuntimeServices.Coerce(tempObj3, typeof(Array));
-                    LineBet = (Array)tempObj3;
+                    p1 = tLine[0];
+                    LineBet = LineBet_Rate[S35_main.BonusPic[c, p1]];
 
-                    SameRate = RuntimeServices.UnboxInt32(LineBet[j - 2]);
+                    SameRate = LineBet[j - 2];
                     mm = S35_main.UserBet * SameRate;
 
                     S35_main.BonusScore[c] += mm;
@@ -651,14 +620,14 @@ public class S35_Tools : MonoBehaviour
                     li++;
                 }
             } else {
-                if (S35_main.BonusPic[c, RuntimeServices.UnboxInt32(tLine[0])] == 11) continue;
+                if (S35_main.BonusPic[c, tLine[0]] == 11) continue;
 
                 j = 1;
                 w = 1;
                 kk = 1;
                 for (; kk < 5; kk++) {
-                    p1 = RuntimeServices.UnboxInt32(tLine[0]);
-                    p2 = RuntimeServices.UnboxInt32(tLine[kk]);
+                    p1 = tLine[0];
+                    p2 = tLine[kk];
                     if (S35_main.BonusPic[c, p2] ==
                         S35_main.BonusPic[c, p1] || S35_main.BonusPic[c, p2] == 10) {
                         if (S35_main.BonusPic[c, p2] == 10) w = 2;
@@ -672,18 +641,15 @@ public class S35_Tools : MonoBehaviour
 
                     ll = 0;
                     for (; ll < j; ll++) {
-                        p1 = RuntimeServices.UnboxInt32(tLine[ll]);
+                        p1 = tLine[ll];
                         bit = 1;
                         bit = bit << p1;
                         S35_main.BonusLine[c, li].Status += bit;
                     }
 
-                    p1 = RuntimeServices.UnboxInt32(tLine[0]);
-                    object tempObj4 = LineBet_Rate[S35_main.BonusPic[c, p1]];
-                    if (!(tempObj4 is Array))
-                        tempObj4 = RuntimeServices.Coerce(tempObj4, typeof(Array));
-                    LineBet = (Array)tempObj4;
-                    SameRate = RuntimeServices.UnboxInt32(LineBet[j - 2]);
+                    p1 = tLine[0];
+                    LineBet = LineBet_Rate[S35_main.BonusPic[c, p1]];
+                    SameRate = LineBet[j - 2];
                     mm = S35_main.UserBet * SameRate * w;
 
                     S35_main.BonusScore[c] += mm;
@@ -712,13 +678,8 @@ public class S35_Tools : MonoBehaviour
             return false;
         else {
             if (j >= 2) {
-                {
-                    object tempObj5 = LineBet_Rate[11];
-                    if (!(tempObj5 is Array))
-                        tempObj5 = RuntimeServices.Coerce(tempObj5, typeof(Array));
-                    LineBet = (Array)tempObj5;
-                }
-                SameRate = RuntimeServices.UnboxInt32(LineBet[j - 2]);
+                LineBet = LineBet_Rate[11];
+                SameRate = LineBet[j - 2];
                 mm = S35_main.UserBet * S35_main.UserLine * SameRate;
 
                 S35_main.BonusScore[c] += mm;
