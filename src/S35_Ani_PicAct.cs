@@ -236,7 +236,6 @@ public partial class S35_Ani_PicAct : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool on = true;
 		
 		
 		switch( type )
@@ -277,7 +276,7 @@ public partial class S35_Ani_PicAct : UnityEngine.MonoBehaviour
 		
 		case 11:
 			// Only type 11 is gated. Type 12 runs whenever its type is set.
-			if( ani_sw == on )
+			if( ani_sw == true )
 			{
 				ProcAct11();
 			}

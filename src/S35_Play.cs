@@ -310,7 +310,6 @@ public class S35_Play : MonoBehaviour{
 	/// credit.
 	/// </summary>
 	static public void init(){
-		bool bolSW=true;
 		int i=0;
 
 		handle_PlayBG.SetActive(true);
@@ -373,7 +372,7 @@ public class S35_Play : MonoBehaviour{
 		
 		// A stored credit under 1000 is topped up to 5000, and a missing key also starts at 5000.
 		// Both paths save at once, so the displayed value always matches what is stored.
-		if(PlayerPrefs.HasKey("UserCredit")==bolSW){
+		if(PlayerPrefs.HasKey("UserCredit")==true){
 			S35_main.UserCredit = PlayerPrefs.GetInt("UserCredit");
 
 			if(S35_main.UserCredit < 1000){
@@ -437,7 +436,6 @@ public class S35_Play : MonoBehaviour{
 	/// spin, 3 s after a line win. PA_PRIVACY is the only state with no time gate.
 	/// </summary>
 	static public void ProcPlay(){
-		bool bolSW = true;
 		int i=0;
 
 		CheckAdFinished();
@@ -450,7 +448,7 @@ public class S35_Play : MonoBehaviour{
 				//時間未滿就離開(LOADING)
 				if((Time.time - PA_LastTickCount) < 0.4f) { return; }
 				PA_LastTickCount = Time.time;
-				if(Loading_Sw == bolSW) {
+				if(Loading_Sw == true) {
 					handle_TxtLoading.SetActive(false);
 					Loading_Sw = false;
 				} else if(Loading_Sw == false) {
@@ -524,7 +522,7 @@ public class S35_Play : MonoBehaviour{
 				if((Time.time - PA_LastTickCount) < 1) { return; }
 				PA_LastTickCount = Time.time;
 
-				if(AutoSpin_Sw==bolSW || FreeGame_Sw==bolSW) BeginSpin();
+				if(AutoSpin_Sw==true || FreeGame_Sw==true) BeginSpin();
 				else{
 					PA_State = PA_NULL;
 	
@@ -540,7 +538,7 @@ public class S35_Play : MonoBehaviour{
 				if((Time.time - PA_LastTickCount) < 3) { return; }
 				PA_LastTickCount = Time.time;
 
-				if(AutoSpin_Sw==bolSW || FreeGame_Sw==bolSW) BeginSpin();
+				if(AutoSpin_Sw==true || FreeGame_Sw==true) BeginSpin();
 				else{
 					PA_State = PA_NULL;
 				
@@ -722,14 +720,13 @@ public class S35_Play : MonoBehaviour{
 	/// when no cell is flagged.
 	/// </summary>
 	static public bool SetPicActStart(){
-		bool attackAct=true;
 		bool Sw=false;
 		
 		GameObject Js;
 		int i;
 		
 		
-		for(i=0;i<15;i++) if(ActSw[i] == attackAct){
+		for(i=0;i<15;i++) if(ActSw[i] == true){
 			if(Pic[i]<4) Js = (GameObject)Instantiate(Resources.Load("Prefabs/Slot3X5/S35_PicAct1"));
 			else Js = (GameObject)Instantiate(Resources.Load("Prefabs/Slot3X5/S35_PicAct5"));
 			Js_PicAct_UI[i] = (S35_Ani_PicAct) Js.GetComponent("S35_Ani_PicAct");
@@ -759,7 +756,6 @@ public class S35_Play : MonoBehaviour{
 	/// example, 20 lines at bet 25 needs 500 credit. A refusal also switches auto spin off.
 	/// </summary>
 	static public void BeginSpin(){
-		bool bolSW=true;
 		int i=0;
 		int k, p;
 		
@@ -806,10 +802,10 @@ public class S35_Play : MonoBehaviour{
 			QuitTime[4] = 32;
 			
 			S35_Ani_Line.step=4;
-			for(i=0;i<15;i++) if(ActSw[i] == bolSW) Js_PicAct_UI[i].Set_Stop();
+			for(i=0;i<15;i++) if(ActSw[i] == true) Js_PicAct_UI[i].Set_Stop();
 			for(i=0;i<15;i++) ActSw[i] = false;
 			S35_main.SpinScore=0;
-			if(FreeGame_Sw==bolSW){
+			if(FreeGame_Sw==true){
 				S35_main.SpinType = 2;
 				S35_main.LineCnt = S35_main.BonusLineCnt[FreeGame_Cnt];
 				S35_main.SpinScore = S35_main.BonusScore[FreeGame_Cnt];
@@ -869,7 +865,6 @@ public class S35_Play : MonoBehaviour{
 	}
 	
 	static public void EndSpin(){
-		bool bolSW = true;
 
 		Btn_BtSpin=false;
 		handle_BtSpin.GetComponent<Renderer>().material.mainTexture = textures_BtSpin[0];
@@ -924,7 +919,7 @@ public class S35_Play : MonoBehaviour{
 						FreeGame_Cnt=0;
 						AdmobAd.Instance().HideBannerAd();
 					}
-				}else if(FreeGame_Sw==bolSW){
+				}else if(FreeGame_Sw==true){
 					//第15場之前 中的獎，都不送入總分
 					//第15場，一起送入
 					if(S35_main.BonusLineCnt[FreeGame_Cnt]!=0){
@@ -991,7 +986,6 @@ public class S35_Play : MonoBehaviour{
 	/// count keeps what was already moved.
 	/// </summary>
 	static public void ProcWinNum(){
-		bool bolSW = true;
 		if(S35_main.UserWin > 10000){
 			S35_main.UserWin -= 10000;
 			S35_main.UserCredit += 10000;
@@ -1004,7 +998,7 @@ public class S35_Play : MonoBehaviour{
 		}else if(S35_main.UserWin == 0){
 			handle_TxtWin.SetActive(false);
 			PA_State = PA_WAITLINE;
-			if(FreeGame_Sw==bolSW){
+			if(FreeGame_Sw==true){
 				S35_Ani_FreeGame.UnLoadFreeGame();
 				FreeGame_Sw=false;
 				AdmobAd.Instance().ShowBannerAd();
@@ -1034,10 +1028,9 @@ public class S35_Play : MonoBehaviour{
 	//ButtonMotion
 	static public void Chk_Play_Button(){
 		
-		bool btnActive=true;
 		
 		// 旋轉按鈕
-		if(Btn_BtSpin==btnActive){
+		if(Btn_BtSpin==true){
 			switch(Btn_BtSpinStatus){
 				case 0: 	// 表示按鈕已出，等待按下
 					if(S35_main.hitGameObjectName == "S35_BtSpin"){
@@ -1063,7 +1056,7 @@ public class S35_Play : MonoBehaviour{
 		}
 		
 		// 自動按鈕
-		if(Btn_BtAutoSpin==btnActive){
+		if(Btn_BtAutoSpin==true){
 			switch(Btn_BtAutoSpinStatus){
 				case 0: 	// 表示按鈕已出，等待按下
 					if(S35_main.hitGameObjectName == "S35_BtAutoSpin"){
@@ -1089,7 +1082,7 @@ public class S35_Play : MonoBehaviour{
 		}
 		
 		// 押注
-		if(Btn_BtBet==btnActive){
+		if(Btn_BtBet==true){
 			if(S35_main.hitGameObjectName == "S35_BtBet"){
 				// 在按鈕上，等待
 			}else{
@@ -1101,7 +1094,7 @@ public class S35_Play : MonoBehaviour{
 		}
 		
 		// 賠線
-		if(Btn_BtLine==btnActive){
+		if(Btn_BtLine==true){
 			if(S35_main.hitGameObjectName == "S35_BtLine"){
 				// 在按鈕上，等待
 			}else{
@@ -1113,7 +1106,7 @@ public class S35_Play : MonoBehaviour{
 		}
 		
 		// 按鈕說明
-		if(Btn_BtInfo==btnActive){
+		if(Btn_BtInfo==true){
 			if(S35_main.hitGameObjectName == "S35_BtInfo"){
 				// 在按鈕上，等待
 			}else{
@@ -1125,7 +1118,7 @@ public class S35_Play : MonoBehaviour{
 		}
 		
 		// 大廳
-		if(Btn_BtLobby==btnActive){
+		if(Btn_BtLobby==true){
 			if(S35_main.hitGameObjectName == "S35_BtLobby"){
 				// 在按鈕上，等待
 			}else{
@@ -1137,7 +1130,7 @@ public class S35_Play : MonoBehaviour{
 		}
 		
 		// 購買熱點
-		if(Btn_BtBuy==btnActive){
+		if(Btn_BtBuy==true){
 			if(S35_main.hitGameObjectName == "S35_BtBuy"){
 				// 在按鈕上，等待
 			}else{
@@ -1149,7 +1142,7 @@ public class S35_Play : MonoBehaviour{
 		}
 		
 		//說明－離開
-		if(Btn_BtInfoClose==btnActive){
+		if(Btn_BtInfoClose==true){
 			if(S35_main.hitGameObjectName == "S35_BtInfoClose"){
 				// 在按鈕上，等待
 			}else{
@@ -1161,7 +1154,7 @@ public class S35_Play : MonoBehaviour{
 		}
 	
 		//語系OK
-		if(Btn_SL_Bt_Ok==btnActive){
+		if(Btn_SL_Bt_Ok==true){
 			if(S35_main.hitGameObjectName == "S35_SL_Bt_Ok"){
 				// 在按鈕上，等待
 			}else{
@@ -1176,20 +1169,19 @@ public class S35_Play : MonoBehaviour{
 	
 	//Button Up Event
 	static public void Chk_Play_ButtonUp(){
-		bool btnActive=true;
 		int i, j;
 		
 		// 旋轉按鈕
 		switch(Btn_BtSpinStatus){
 			case 0:
 				// 按下按鈕，開始旋轉
-				if(S35_main.hitGameObjectName == "S35_BtSpin" && Btn_BtSpin==btnActive){
+				if(S35_main.hitGameObjectName == "S35_BtSpin" && Btn_BtSpin==true){
 					BeginSpin();
 				}
 				break;
 			case 1:
 				// 停止旋轉
-				if(S35_main.hitGameObjectName == "S35_BtSpin" && Btn_BtSpin==btnActive){
+				if(S35_main.hitGameObjectName == "S35_BtSpin" && Btn_BtSpin==true){
 					StopSpin();
 				}
 				break;
@@ -1198,7 +1190,7 @@ public class S35_Play : MonoBehaviour{
 		// 自動按鈕
 		switch(Btn_BtAutoSpinStatus){
 			case 0:
-				if(S35_main.hitGameObjectName == "S35_BtAutoSpin" && Btn_BtAutoSpin==btnActive){
+				if(S35_main.hitGameObjectName == "S35_BtAutoSpin" && Btn_BtAutoSpin==true){
 					//啟動 自動旋轉
 					Btn_BtAutoSpin=false;
 					Btn_BtAutoSpinStatus=1;
@@ -1216,7 +1208,7 @@ public class S35_Play : MonoBehaviour{
 				}
 				break;
 			case 1:
-				if(S35_main.hitGameObjectName == "S35_BtAutoSpin" && Btn_BtAutoSpin==btnActive){
+				if(S35_main.hitGameObjectName == "S35_BtAutoSpin" && Btn_BtAutoSpin==true){
 					//關閉 自動旋轉
 					Btn_BtAutoSpin=false;
 					Btn_BtAutoSpinStatus=0;
@@ -1233,7 +1225,7 @@ public class S35_Play : MonoBehaviour{
 		}
 		
 		// 押注	
-		if(S35_main.hitGameObjectName == "S35_BtBet" && Btn_BtBet==btnActive){
+		if(S35_main.hitGameObjectName == "S35_BtBet" && Btn_BtBet==true){
 			Btn_BtBet=false;
 			handle_BtBet.GetComponent<Renderer>().material.mainTexture = textures_BtBet[0];
 			
@@ -1265,12 +1257,12 @@ public class S35_Play : MonoBehaviour{
 		}
 
 		// 賠線
-		if(S35_main.hitGameObjectName == "S35_BtLine" && Btn_BtLine==btnActive){
+		if(S35_main.hitGameObjectName == "S35_BtLine" && Btn_BtLine==true){
 			Btn_BtLine=false;
 			handle_BtLine.GetComponent<Renderer>().material.mainTexture = textures_BtLine[0];
 			
 			S35_Ani_Line.step=5;
-			for(i=0;i<15;i++) if(ActSw[i] == btnActive) Js_PicAct_UI[i].Set_Stop();
+			for(i=0;i<15;i++) if(ActSw[i] == true) Js_PicAct_UI[i].Set_Stop();
 			for(i=0;i<15;i++) ActSw[i] = false;
 			
 			Resources.UnloadUnusedAssets();
@@ -1289,7 +1281,7 @@ public class S35_Play : MonoBehaviour{
 		}
 
 		// 按鈕說明
-		if(S35_main.hitGameObjectName == "S35_BtInfo" && Btn_BtInfo==btnActive){
+		if(S35_main.hitGameObjectName == "S35_BtInfo" && Btn_BtInfo==true){
 			Btn_BtInfo=false;
 			handle_BtInfo.GetComponent<Renderer>().material.mainTexture = textures_BtInfo[0];
 
@@ -1305,7 +1297,7 @@ public class S35_Play : MonoBehaviour{
 		}
 		
 		// 大廳
-		if(S35_main.hitGameObjectName == "S35_BtLobby" && Btn_BtLobby==btnActive){
+		if(S35_main.hitGameObjectName == "S35_BtLobby" && Btn_BtLobby==true){
 			Btn_BtLobby=false;
 			handle_BtLobby.GetComponent<Renderer>().material.mainTexture = textures_BtLobby[0];
 
@@ -1339,14 +1331,14 @@ public class S35_Play : MonoBehaviour{
 		}
 		
 		// 購買熱點
-		if(S35_main.hitGameObjectName == "S35_BtBuy" && Btn_BtBuy==btnActive){
+		if(S35_main.hitGameObjectName == "S35_BtBuy" && Btn_BtBuy==true){
 			Btn_BtBuy=false;
 			handle_BtBuy.GetComponent<Renderer>().material.mainTexture = textures_BtBuy[0];
 			
 		}
 		
 		//按鈕說明－離開
-		if(S35_main.hitGameObjectName == "S35_BtInfoClose" && Btn_BtInfoClose==btnActive){
+		if(S35_main.hitGameObjectName == "S35_BtInfoClose" && Btn_BtInfoClose==true){
 			Btn_BtInfoClose=false;
 			handle_BtInfoClose.GetComponent<Renderer>().material.mainTexture = textures_BtInfoClose[0];
 
@@ -1383,14 +1375,13 @@ public class S35_Play : MonoBehaviour{
 	
 	//Button Down Event
 	static public void Chk_Play_ButtonDown(){
-		bool bolSW = true;
 		
 		if(S35_main.hitGameObjectName == "S35_BtSpin"){
 			switch(Btn_BtSpinStatus){
 				case 0:
 					// Pressing spin is ignored while reels are spinning and during the free-game
 					// count-up, so a new spin cannot start in the middle of either.
-					if(FreeGame_Sw==bolSW && PA_State==PA_PROCWINNUM){
+					if(FreeGame_Sw==true && PA_State==PA_PROCWINNUM){
 					}else{
 						if(PA_State==PA_SPIN){
 						}else{

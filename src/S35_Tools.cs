@@ -155,7 +155,6 @@ public class S35_Tools : MonoBehaviour
     /// </summary>
     public static void GetPic2()
     {
-        bool z = true;
         int i = 0;
         int j;
         int k;
@@ -178,7 +177,7 @@ public class S35_Tools : MonoBehaviour
 
         i = 0;
         for (; i < 5; i++)
-            if (Lock[i] == z) {
+            if (Lock[i]) {
                 // Takes the first code-11 position on the strip.
                 j = 0;
                 for (; j < _rollnum; j++)

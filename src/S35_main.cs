@@ -100,7 +100,6 @@ public class S35_main : MonoBehaviour{
 
 	public void Update(){
 
-		bool Sw=true;
 
 		// A message saved for later is shown once here and its flag is cleared first, so it loads
 		// on one frame only.
@@ -109,7 +108,7 @@ public class S35_main : MonoBehaviour{
 			Message.LoadMessage(Message.BackUpMsg1, Message.BackUpMsg2, Message.BackUpMsg3, Message.BackUpMessageType);
 		}
 
-		if(Message.UnLoadMessage_Sw==Sw)Message.UnLoadMessage_Sw=false;
+		if(Message.UnLoadMessage_Sw==true)Message.UnLoadMessage_Sw=false;
 
 		// The Escape key is the Android back button; it asks for confirmation in the current
 		// language instead of quitting at once.
@@ -121,14 +120,13 @@ public class S35_main : MonoBehaviour{
 
 		// ProcPlay runs only while S35_Play.Sw is true, so the game logic pauses whenever another
 		// part of the game clears that flag.
-		if(S35_Play.Sw==Sw) S35_Play.ProcPlay();
+		if(S35_Play.Sw==true) S35_Play.ProcPlay();
 
 		ChkMouseButton();
 	}
 
 	public virtual void ChkMouseButton(){
 
-		bool Sw=true;
 
 		// Holding, pressing and releasing the button each cast their own ray, so one tap can set
 		// hitGameObjectName and call the game up to three times in the same frame.
@@ -138,7 +136,7 @@ public class S35_main : MonoBehaviour{
 			// Presses that hit no collider leave hitGameObjectName holding the last object hit.
 			if ( Physics.Raycast (ObjectCamera.ScreenPointToRay (Input.mousePosition), out hitInfo, Mathf.Infinity)) {
 				hitGameObjectName = hitInfo.collider.gameObject.name;
-				if(S35_Play.Sw==Sw) S35_Play.Chk_Play_Button();
+				if(S35_Play.Sw==true) S35_Play.Chk_Play_Button();
 			}
 		}
 		if(Input.GetMouseButtonDown(0)){
@@ -146,7 +144,7 @@ public class S35_main : MonoBehaviour{
 			RaycastHit hitInfo=new RaycastHit();
 			if ( Physics.Raycast (ObjectCamera.ScreenPointToRay (Input.mousePosition), out hitInfo, Mathf.Infinity)) {
 				hitGameObjectName = hitInfo.collider.gameObject.name;
-				if(S35_Play.Sw==Sw) S35_Play.Chk_Play_ButtonDown();
+				if(S35_Play.Sw==true) S35_Play.Chk_Play_ButtonDown();
 			}
 		}
 		if(Input.GetMouseButtonUp(0)){
@@ -154,11 +152,11 @@ public class S35_main : MonoBehaviour{
 			RaycastHit hitInfo=new RaycastHit();
 			if ( Physics.Raycast (ObjectCamera.ScreenPointToRay (Input.mousePosition), out hitInfo, Mathf.Infinity)) {
 				hitGameObjectName = hitInfo.collider.gameObject.name;
-				if(S35_Play.Sw==Sw) S35_Play.Chk_Play_ButtonUp();
+				if(S35_Play.Sw==true) S35_Play.Chk_Play_ButtonUp();
 			}else{
 				// A release over no collider cancels the press, as leaving the button does.
 				hitGameObjectName = "";
-				if(S35_Play.Sw==Sw) S35_Play.Chk_Play_Button();
+				if(S35_Play.Sw==true) S35_Play.Chk_Play_Button();
 			}
 		}
 	}
