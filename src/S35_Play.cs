@@ -436,7 +436,6 @@ public class S35_Play : MonoBehaviour{
 	/// spin, 3 s after a line win. PA_PRIVACY is the only state with no time gate.
 	/// </summary>
 	static public void ProcPlay(){
-		int i=0;
 
 		CheckAdFinished();
 
@@ -659,7 +658,6 @@ public class S35_Play : MonoBehaviour{
 	/// whole spin.
 	/// </summary>
 	static public void ProcSpinStop(int num){
-		int i=0;
 		Vector3 pos;
 		
 		SpinTime[num] =SpinTime[num]+1;
@@ -1169,7 +1167,7 @@ public class S35_Play : MonoBehaviour{
 	
 	//Button Up Event
 	static public void Chk_Play_ButtonUp(){
-		int i, j;
+		int i;
 		
 		// 旋轉按鈕
 		switch(Btn_BtSpinStatus){

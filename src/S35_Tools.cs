@@ -213,8 +213,6 @@ public class S35_Tools : MonoBehaviour
         i = 0;
         for (; i < 15; i++)
             S35_Play.Pic[i] = S35_main.SpinPic[i];
-
-        Lock = null;
     }
 
     /// <summary>
