@@ -145,13 +145,14 @@ public class RuleTests
     }
 
     [Fact]
-    public void LineCycle_WithNoLineThatHasASprite_DoesNotHang()
+    public async System.Threading.Tasks.Task LineCycle_WithNoLineThatHasASprite_DoesNotHang()
     {
         Game.Play();
         S35_main.LineCnt = 2;
         S35_main.SpinLine[0].LineId = S35_main.SpinLine[1].LineId = 0xffff;
         S35_Ani_Line.step = 3;
         S35_Ani_Line.LastTickCount = Time.time - 1;
-        Assert.True(System.Threading.Tasks.Task.Run(SceneRunner.Frame).Wait(5000), "the line cycle hangs");
+        var frame = System.Threading.Tasks.Task.Run(SceneRunner.Frame);
+        Assert.True(await System.Threading.Tasks.Task.WhenAny(frame, System.Threading.Tasks.Task.Delay(5000)) == frame, "the line cycle hangs");
     }
 }
