@@ -45,7 +45,7 @@ public class Message : MonoBehaviour {
  {
   // While a queued type 7 or 8 message is waiting, any other type is dropped, so a later routine
   // message cannot overwrite it in the single backup slot.
-  if ((BackUpMessage_Sw == true && (BackUpMessageType == 7 || BackUpMessageType == 8)))
+  if (BackUpMessage_Sw == true && (BackUpMessageType == 7 || BackUpMessageType == 8))
   {
    switch (MessageType)
    {
@@ -71,7 +71,7 @@ public class Message : MonoBehaviour {
    return;
   }
   // A box is already showing. It is destroyed, and the new text waits in the backup slot.
-  if ((Sw == true && BackUpMessage_Sw != true))
+  if (Sw == true && BackUpMessage_Sw != true)
   {
    UnLoadMessage();
    BackUpMsg1 = Msg1;
@@ -564,9 +564,5 @@ public class Message : MonoBehaviour {
     break;
    }
   }
- }
-
- public virtual void Main()
- {
  }
 }

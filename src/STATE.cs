@@ -46,8 +46,4 @@ public class STATE : MonoBehaviour
  public static int SMS_WAITORDER = 2;
  public static int SMS_GETRESULT = 3;
  public static int SMS_WAITRESULT = 4;
-
- public virtual void Main()
- {
- }
 }
