@@ -53,9 +53,8 @@ public class S35_Ani_BoBoxWin:MonoBehaviour
 		handle_TxtBoBoxWinCoin=GameObject.Find("S35_TxtBoBoxWinCoin");
 		(handle_TxtBoBoxWinCoin.GetComponent(typeof(TextMesh))as TextMesh).text="+"+BoBoxWinCoin;
 		// The coin text starts at y 320 and rises in step 3 until it passes 500.
-		int _y=320;
 		var _Pos = handle_TxtBoBoxWinCoin.transform.position;
-		_Pos.y=_y;
+		_Pos.y=320;
 		handle_TxtBoBoxWinCoin.transform.position=_Pos;
 		handle_TxtBoBoxWinCoin.SetActive(false);
 		handle_BoBoxWin=GameObject.Find("S35_BoBoxWin(Clone)");
@@ -113,9 +112,8 @@ public class S35_Ani_BoBoxWin:MonoBehaviour
 				{
 					// Each 0.1 s tick moves the text up by 20, so from 320 it passes 500 after ten
 					// ticks, about one second.
-					float _y=handle_TxtBoBoxWinCoin.transform.position.y+20;
 					var _Pos = handle_TxtBoBoxWinCoin.transform.position;
-					_Pos.y=_y;
+					_Pos.y+=20;
 					handle_TxtBoBoxWinCoin.transform.position=_Pos;
 					if(handle_TxtBoBoxWinCoin.transform.position.y>500)
 					{

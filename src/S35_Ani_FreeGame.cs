@@ -55,13 +55,11 @@ public class S35_Ani_FreeGame:MonoBehaviour
 		
 		// Both panels start 480 units off their resting spots, left panel to the left and right
 		// panel to the right, and slide back in from there.
-		float _a=handle_FreeGameLBG.transform.position.x-480;
 		var _Pos = handle_FreeGameLBG.transform.position;
-		_Pos.x=_a;
+		_Pos.x-=480;
 		handle_FreeGameLBG.transform.position=_Pos;
-		_a=handle_FreeGameRBG.transform.position.x+480;
 		var _Pos1 = handle_FreeGameRBG.transform.position;
-		_Pos1.x=_a;
+		_Pos1.x+=480;
 		handle_FreeGameRBG.transform.position=_Pos1;
 
 		MoveBG_Sw=false;
@@ -83,18 +81,16 @@ public class S35_Ani_FreeGame:MonoBehaviour
 			LastTickCount=Time.time;
 			if(handle_FreeGameLBG.transform.position.x<281)
 			{
-				float _a=handle_FreeGameLBG.transform.position.x+12;
 				var _Pos = handle_FreeGameLBG.transform.position;
-				_Pos.x=_a;
+				_Pos.x+=12;
 				handle_FreeGameLBG.transform.position=_Pos;
 			}
 			else{
 				// The left panel is clamped to 281 and its arrival alone ends the slide, starts
 				// the looping music and shows the counter, so the right panel must arrive no
 				// later.
-				int _a=281;
 				var _Pos = handle_FreeGameLBG.transform.position;
-				_Pos.x=_a;
+				_Pos.x=281;
 				handle_FreeGameLBG.transform.position=_Pos;
 				handle_TxtFreeGameTime.SetActive(true);
 				MoveBG_Sw=true;
@@ -105,16 +101,14 @@ public class S35_Ani_FreeGame:MonoBehaviour
 			}		
 			if(handle_FreeGameRBG.transform.position.x>688)
 			{
-				float _a=handle_FreeGameRBG.transform.position.x-12;
 				var _Pos = handle_FreeGameRBG.transform.position;
-				_Pos.x=_a;
+				_Pos.x-=12;
 				handle_FreeGameRBG.transform.position=_Pos;
 			}
 			else{
 				// The right panel is clamped to 688 while the left one is still moving.
-				int _a=688;
 				var _Pos = handle_FreeGameRBG.transform.position;
-				_Pos.x=_a;
+				_Pos.x=688;
 				handle_FreeGameRBG.transform.position=_Pos;
 			}
 		}
