@@ -1,6 +1,6 @@
 	
 [System.Serializable]
-public partial class S35_Ani_PicAct : UnityEngine.MonoBehaviour 
+public class S35_Ani_PicAct : UnityEngine.MonoBehaviour 
 {
 	/// <summary>
 	/// Animation state for the current type. Set_Start and Set_True reset it to 0, and each ProcAct

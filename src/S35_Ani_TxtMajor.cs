@@ -1,6 +1,6 @@
 	
 [System.Serializable]
-public partial class S35_Ani_TxtMajor : UnityEngine.MonoBehaviour 
+public class S35_Ani_TxtMajor : UnityEngine.MonoBehaviour 
 {
 	
 	[System.NonSerialized]

@@ -1,6 +1,6 @@
 	
 [System.Serializable]
-public partial class S35_Ani_TxtMinor : UnityEngine.MonoBehaviour 
+public class S35_Ani_TxtMinor : UnityEngine.MonoBehaviour 
 {
 	
 	[System.NonSerialized]
