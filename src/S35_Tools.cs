@@ -23,7 +23,7 @@ public class S35_Tools : MonoBehaviour
     /// array and the second dimension of Roll_PicNameA.
     /// </summary>
     [NonSerialized] public static int _rollnum = 32;
-    [NonSerialized] public static int[,] Roll_PicNameA = new int[5, 32];
+    [NonSerialized] public static int[,] Roll_PicNameA = new int[5, _rollnum];
     /// <summary>
     /// Pay table indexed by symbol code, holding the multipliers for 2, 3, 4 and 5 of a kind (read
     /// as LineBet[j - 2]). For example, code 0 with four in a row reads entry 2, which is 125.

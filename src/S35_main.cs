@@ -69,7 +69,7 @@ public class S35_main : MonoBehaviour{
 
 	public void Start(){
 		// The screen stays awake because play can continue without any touches.
-		UnityEngine.Screen.sleepTimeout=(int)SleepTimeout.NeverSleep;
+		UnityEngine.Screen.sleepTimeout=SleepTimeout.NeverSleep;
 
 		// Only landscape-left rotation stays enabled.
 		UnityEngine.Screen.autorotateToPortrait=false;
