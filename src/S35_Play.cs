@@ -436,7 +436,6 @@ public class S35_Play : MonoBehaviour{
 	/// spin, 3 s after a line win. PA_PRIVACY is the only state with no time gate.
 	/// </summary>
 	static public void ProcPlay(){
-
 		CheckAdFinished();
 
 		if(PA_State==PA_NULL){
@@ -863,7 +862,6 @@ public class S35_Play : MonoBehaviour{
 	}
 	
 	static public void EndSpin(){
-
 		Btn_BtSpin=false;
 		handle_BtSpin.GetComponent<Renderer>().material.mainTexture = textures_BtSpin[0];
 		
@@ -1025,7 +1023,6 @@ public class S35_Play : MonoBehaviour{
 	
 	//ButtonMotion
 	static public void Chk_Play_Button(){
-		
 		
 		// 旋轉按鈕
 		if(Btn_BtSpin==true){
@@ -1373,7 +1370,6 @@ public class S35_Play : MonoBehaviour{
 	
 	//Button Down Event
 	static public void Chk_Play_ButtonDown(){
-		
 		if(S35_main.hitGameObjectName == "S35_BtSpin"){
 			switch(Btn_BtSpinStatus){
 				case 0:

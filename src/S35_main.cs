@@ -100,7 +100,6 @@ public class S35_main : MonoBehaviour{
 
 	public void Update(){
 
-
 		// A message saved for later is shown once here and its flag is cleared first, so it loads
 		// on one frame only.
 		if(Message.BackUpMessage_Sw){
@@ -126,7 +125,6 @@ public class S35_main : MonoBehaviour{
 	}
 
 	public virtual void ChkMouseButton(){
-
 
 		// Holding, pressing and releasing the button each cast their own ray, so one tap can set
 		// hitGameObjectName and call the game up to three times in the same frame.
